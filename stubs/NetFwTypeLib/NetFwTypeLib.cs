@@ -9,14 +9,14 @@ namespace NetFwTypeLib
 {
 	public interface INetFwRule
 	{
-		string Name { get; set; }
-		int Action { get; set; }
-		int Direction { get; set; }
-		bool Enabled { get; set; }
-		string Grouping { get; set; }
-		string ApplicationName { get; set; }
-		string ServiceName { get; set; }
-		int Profiles { get; set; }
+		string Name { get; }
+		int Action { get; }
+		int Direction { get; }
+		bool Enabled { get; }
+		string Grouping { get; }
+		string ApplicationName { get; }
+		string ServiceName { get; }
+		int Profiles { get; }
 	}
 
 	public interface INetFwRules : IEnumerable
