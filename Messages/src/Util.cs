@@ -87,7 +87,7 @@ namespace Messages
 
                 // This serializer writes straight to the stream, so the wrapper bytes come out
                 // complete without an explicit writer flush.
-                new XmlSerializer(typeof(RPMessageWrapper)).Serialize(finalStream, (RPMessageWrapper)message);
+                new XmlSerializer(typeof(RPMessageWrapper)).Serialize(finalStream, message);
 
 
                 // flush the final stream
@@ -162,7 +162,6 @@ namespace Messages
                     // An unknown or null type name yields null rather than an exception, so
                     // callers must check for null.
                     default:
-                        objSerializer = null;
                         return null;
                 }
 
