@@ -54,15 +54,15 @@ namespace Messages
 				.ToArray(); }
 		}
 
-		private Byte[][] presentationTitle;
+		private Byte[][] presentationTitleByteArray;
 		
 		/// <summary>
 		/// Each entry is meant to match SlideImage and SlideIndex at the same position.
 		/// </summary>
 		public Byte[][] PresentationTitleByteArray
 		{
-			get { return presentationTitle; }
-			set { presentationTitle = value; }
+			get { return presentationTitleByteArray; }
+			set { presentationTitleByteArray = value; }
 		}
 
 	}
